@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MCar : MonoBehaviour {
+	public float abrake;
+	public float asteer;
+}
