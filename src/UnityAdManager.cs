@@ -26,6 +26,7 @@ public class UnityAdManager : MonoBehaviour {
 	public void MainMenuAdZoneStarted () {
 		// Until SetStartTime is called, nextAdTime is DateTime.MinValue, so an ad is due at once.
 		if (DateTime.Now >= nextAdTime) {
+			nextAdTime = DateTime.MaxValue;
 			StartCoroutine (WaitForAdToBeReady ());
 		}
 	}
