@@ -7,9 +7,9 @@ public class jukebox : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The int overload of Random.Range excludes 3, so index is 0, 1 or 2.
-		int index = Mathf.RoundToInt(Mathf.Floor(Random.Range(0, 3)));
+		int index = Random.Range(0, 3);
 		Debug.Log ("Picked song " + index);
-		audioSource = (AudioSource)GetComponent(typeof(AudioSource));
+		audioSource = GetComponent<AudioSource>();
 		audioSource.clip = songs[index];
 		audioSource.Play();
 	}

@@ -83,11 +83,6 @@ public class AudioSource : Component {
 public static class Time { public static float deltaTime = 0.02f; }
 public static class Debug { public static void Log (object message) => Console.WriteLine (message); }
 
-public static class Mathf {
-	public static float Floor (float f) => (float)Math.Floor (f);
-	public static int RoundToInt (float f) => (int)Math.Round (f);
-}
-
 public static class Random {
 	static System.Random random = new ();
 	public static int Range (int min, int max) => random.Next (min, max);
