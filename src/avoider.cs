@@ -11,7 +11,7 @@ public class avoider : MonoBehaviour {
 	void OnTriggerStay( Collider other ) {
 		// Terrain and objects whose names start with "Chec" never trigger avoidance.
 		if ( other.name != "Terrain" && !other.name.StartsWith("Chec") ) {
-			Vector3 tarv = transform.parent.transform.InverseTransformPoint( other.transform.position );
+			Vector3 tarv = transform.parent.InverseTransformPoint( other.transform.position );
 			car.abrake = -1.0f;
 
 			// An obstacle within one unit of the centreline brakes harder instead of steering.
