@@ -30,8 +30,7 @@ public class GameObject : Object {
 public class Component : Object {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	public Component GetComponent (Type type) => gameObject.components.Find (type.IsInstanceOfType);
-	public T GetComponent<T> () where T : Component => (T)GetComponent (typeof(T));
+	public T GetComponent<T> () where T : Component => (T)gameObject.components.Find (component => component is T);
 
 	public void SendMessage (string methodName, params object[] args) {
 		GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, args);
